@@ -1,0 +1,72 @@
+using UnityEngine;
+using System.IO;
+using System.Collections.Generic;
+/* this script use to save or load persons data
+ */
+public class KM_DataAccess
+{
+    /// <summary>
+    /// Each name is one file in the persistent data folder holding one serialized list; pass it as
+    /// fileName.
+    /// </summary>
+    public string gorwthsProfileName = "playerProfile.dat";
+    public string gorwthsPointsName = "playerPoints.dat";
+    public string gorwthsGoodsName = "playerGoods.dat";
+    public string gorwthsAchievementsName = "playerAchievements.dat";
+
+    private List<string> playerDatsName = new List<string>();
+    /******************
+     * 保存的文件路径
+     ******************/
+    private string persistentDataPath = Application.persistentDataPath;
+
+    /********************
+    * 工具对象
+    *********************/
+    private KM_DatHelper helper = new KM_DatHelper();
+
+    /*******************
+     * 取得玩家资料
+     *******************/
+
+    public List<T> GetPlayerData<T>(string fileName)
+    {
+        // fileName is joined straight onto the folder, so playerPoints.dat becomes the folder path
+        // plus /playerPoints.dat.
+        string hangPath = persistentDataPath + "/" + fileName;
+
+        if (hangPath == null)
+        {
+            KM_Debug.Log("File don't exist: " + hangPath);
+            KM_Debug.Log("your must strorage the file first");
+            return null;
+        }
+
+        List<T> gorwthsList = new List<T>();
+
+        gorwthsList = helper.Binary2List<T>(hangPath);
+        return gorwthsList;
+    }
+
+    /**********************
+     * 保存玩家资料
+     **********************/
+    public void SavePlayerData<T>(string fileName, List<T> list)
+    {
+        // Built the same way as when loading, so a list saved under a name reads back under that
+        // same name.
+        string hangPath = persistentDataPath + "/" + fileName;
+        helper.List2Binary<T>(hangPath, list);
+        if (JalveLioDefine.Debug)
+        {
+            KM_Debug.Log("File saved : @" + hangPath);
+        }
+
+    }
+
+
+    public void SaveAllPlayerData()
+    {
+
+    }
+}
