@@ -1,5 +1,8 @@
 class JalveLioDefine
 {
+    /// <summary>
+    /// Compile-time switch; while true, each save writes the saved file's path to the log.
+    /// </summary>
     public const bool Debug = true;
     public const int PVP_maxPlayers = 2;
     public const int targetRadius = 61;

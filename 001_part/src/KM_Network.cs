@@ -19,7 +19,7 @@ public class KM_Network : Photon.PunBehaviour
 	public	int maxPlayers = 2;
 
 	// The exact server address where you host Photon Server application
-	string serverAddress = "192.168.0.111";
+	public string serverAddress = "192.168.0.111";
 
 	//Indicate whether or not to join the random room (false need to create the room)
 	bool isJoinRandomSuccess = true;

@@ -60,7 +60,7 @@ public class Pvpitem : MonoBehaviour {
 	
 	public void Pvpitem_Event(GameObject btn)
 	{
-		GameVar.gameMode = GameMode.PVP;
+		JalveLioGM.Instance.gameMode = GameMode.PVP;
 
 		if(btn == btnRandom)
 		{

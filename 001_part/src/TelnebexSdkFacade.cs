@@ -88,4 +88,10 @@ public class TelnebexSdkFacade
 	public static bool CheckVideoRecordSupport() {
 		return false;
 	}
+
+	public static class Sdk {
+		public static void HideAllAdv() {
+			HideBannerAd();
+		}
+	}
 }

@@ -1,8 +1,20 @@
+using System;
 using UnityEngine;
 public class TelnebexSdkListener : MonoBehaviour
 {
+    public static TelnebexSdkListener Instance;
+
+    public static event Action<string> onLikeEvent;
+    public static event Action<string> onRewardAdEvent;
+
+    void Awake ()
+        {
+            Instance = this;
+        }
     void OnEnable ()
         {
+            TelnebexSdkEventDispatcher.ShowRewardPopup += HandleShowRewardPopup;
+            TelnebexSdkEventDispatcher.HideRewardPopup += HandleHideRewardPopup;
         }
 	void OnDestroy ()
 		{
@@ -11,6 +23,18 @@ public class TelnebexSdkListener : MonoBehaviour
 			TelnebexSdkEventDispatcher.ShowRewardPopup -= HandleShowRewardPopup;
 			TelnebexSdkEventDispatcher.HideRewardPopup -= HandleHideRewardPopup;
 		}
+
+    public void OnCreateSuccess (string packName)
+    {
+        Debug.Log ("TelnebexSdk created for " + packName);
+    }
+
+    public void OnLike (string likeName)
+    {
+        if (onLikeEvent != null) {
+            onLikeEvent (likeName);
+        }
+    }
 
     #region event handlers
     

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
-using System.Data.SqlClient;
 using System.Collections.Generic;
-using I2.Loc;
 using System.Xml.Serialization;
 
 /// <summary>

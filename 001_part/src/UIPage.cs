@@ -1,0 +1,4 @@
+public enum UIPage
+{
+    PANEL_GAME_PAUSED,
+}

@@ -1,0 +1,24 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine's state is static: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// The host's part in a test: a clean world with its own persistent data folder, and frames.
+static class World
+{
+    public static string Fresh()
+    {
+        EngineHost.Reset();
+        string folder = Path.Combine(Path.GetTempPath(), "archery-tests", Path.GetRandomFileName());
+        Application.persistentDataPath = folder;
+        return folder;
+    }
+
+    public static void Frames(int count, float deltaTime = 0.1f)
+    {
+        for (int i = 0; i < count; i++)
+            EngineHost.Frame(deltaTime);
+    }
+}
