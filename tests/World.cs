@@ -16,6 +16,15 @@ static class World
         return folder;
     }
 
+    // Starts the game as a scene's first object does, with the network pointed at this machine.
+    public static JalveLioGM Boot()
+    {
+        Fresh();
+        JalveLioGM gm = JalveLioGM.Instance;
+        gm.networkGm.network.serverAddress = "127.0.0.1";
+        return gm;
+    }
+
     public static void Frames(int count, float deltaTime = 0.1f)
     {
         for (int i = 0; i < count; i++)

@@ -4,6 +4,7 @@ public class X_Game : MonoBehaviour
 {
     public enum GameState
     {
+        None,
         State_Searching,
     }
 
