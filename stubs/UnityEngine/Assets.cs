@@ -64,14 +64,11 @@ namespace UnityEngine.SceneManagement
 {
     public static class SceneManager
     {
-        // Destroys all that DontDestroyOnLoad did not keep, then lets the host build the scene.
+        // As in Unity, the load is done at the start of the next frame.
         public static void LoadScene(string sceneName)
         {
             Debug.Log("LoadScene " + sceneName);
-            foreach (GameObject go in GameObject.all.ToArray())
-                if (go.transform.parent == null && !go.keptOnLoad)
-                    go.DestroyWhole();
-            EngineHost.OnSceneLoaded(sceneName);
+            EngineHost.pendingScene = sceneName;
         }
     }
 }

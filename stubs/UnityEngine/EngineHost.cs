@@ -9,6 +9,7 @@ namespace UnityEngine
     {
         internal static HashSet<KeyCode> pressed = new HashSet<KeyCode>();
         internal static HashSet<KeyCode> down = new HashSet<KeyCode>();
+        internal static string pendingScene;
 
         // Raised at the start of every frame, before Start and Update.
         public static event Action BeforeFrame;
@@ -19,13 +20,15 @@ namespace UnityEngine
 
         public static string ActiveScene { get; internal set; }
 
-        // Runs one frame: frame time, Start, Update, then the coroutines.
+        // Runs one frame: a scene load asked for, frame time, Start, Update, then the coroutines.
         public static void Frame(float deltaTime)
         {
             Time.deltaTime = deltaTime;
             Time.time += deltaTime;
             down = pressed;
             pressed = new HashSet<KeyCode>();
+            if (pendingScene != null)
+                LoadPendingScene();
             if (BeforeFrame != null)
                 BeforeFrame();
             Engine.RunFrame();
@@ -53,13 +56,20 @@ namespace UnityEngine
             Time.time = 0;
             Time.deltaTime = 0;
             ActiveScene = null;
+            pendingScene = null;
             SceneLoaded = null;
             if (WorldReset != null)
                 WorldReset();
         }
 
-        internal static void OnSceneLoaded(string sceneName)
+        // Destroys all that DontDestroyOnLoad did not keep, then lets the host build the scene.
+        static void LoadPendingScene()
         {
+            string sceneName = pendingScene;
+            pendingScene = null;
+            foreach (GameObject go in GameObject.all.ToArray())
+                if (go.transform.parent == null && !go.keptOnLoad)
+                    go.DestroyWhole();
             ActiveScene = sceneName;
             if (SceneLoaded != null)
                 SceneLoaded(sceneName);
