@@ -1,20 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 public class SdkTests
 {
-    // The SDK's native side raises the dispatcher's events; from C# that is their delegate.
-    static void RaiseShowRewardPopup()
-    {
-        FieldInfo field = typeof(TelnebexSdkEventDispatcher).GetField("ShowRewardPopup", BindingFlags.Static | BindingFlags.NonPublic);
-        Action raise = (Action)field.GetValue(null);
-        if (raise != null)
-            raise();
-    }
-
     [Fact]
     public void StartMakesTheListenerInitsTheServicesAndTheSignatureCheckQuits()
     {
@@ -85,12 +75,13 @@ public class SdkTests
         World.Boot();
         TelnebexSdkFacade.ShowBannerAd(0);
 
-        RaiseShowRewardPopup();
+        TelnebexSdkEventDispatcher.ShowRewardPopup();
         Assert.False(TelnebexAdsHelper.BannerShowing);
 
         UnityEngine.Object.Destroy(TelnebexSdkListener.Instance.gameObject);
         TelnebexSdkFacade.ShowBannerAd(0);
-        RaiseShowRewardPopup();
+        if (TelnebexSdkEventDispatcher.ShowRewardPopup != null)
+            TelnebexSdkEventDispatcher.ShowRewardPopup();
         Assert.True(TelnebexAdsHelper.BannerShowing);
     }
 

@@ -1,10 +1,10 @@
 using System;
 
 /// <summary>
-/// Events the SDK raises about its reward popup.
+/// What the SDK's native side calls about its reward popup; listeners attach to it.
 /// </summary>
 public class TelnebexSdkEventDispatcher
 {
-    public static event Action ShowRewardPopup;
-    public static event Action HideRewardPopup;
+    public static Action ShowRewardPopup;
+    public static Action HideRewardPopup;
 }
