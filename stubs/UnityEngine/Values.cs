@@ -28,11 +28,6 @@ namespace UnityEngine
         public float y;
         public float z;
         public float w;
-
-        public static Quaternion identity
-        {
-            get { return new Quaternion { w = 1 }; }
-        }
     }
 
     public static class Mathf
