@@ -7,29 +7,6 @@ using Xunit;
 // Issue 6: the Photon session and the versus match, against the in-process server at 127.0.0.1.
 public class NetworkTests
 {
-    // The host builds a scene object as Unity loads one: inactive, wired, then activated unless
-    // the scene keeps it hidden (a closed window).
-    static T Build<T>(Action<T> wire = null, bool active = true) where T : MonoBehaviour, new()
-    {
-        GameObject go = new GameObject(typeof(T).Name);
-        go.SetActive(false);
-        T c = go.AddComponent<T>();
-        if (wire != null)
-            wire(c);
-        go.SetActive(active);
-        return c;
-    }
-
-    static GameObject Child(string name)
-    {
-        return new GameObject(name);
-    }
-
-    static void Tap(GameObject go)
-    {
-        UIEventListener.Get(go).onClick(go);
-    }
-
     // The game started (World.Boot), another player's room on the server if asked for, then
     // frames up to the room list, with gold for any entry cost.
     static JalveLioGM BootToLobby(bool withAlicesRoom = false, bool locked = false)
@@ -57,21 +34,12 @@ public class NetworkTests
     static Menu BuildMenu()
     {
         Menu m = new Menu();
-        m.match = Build<UIMatchPlayer>(w => { w.windowID = UIResourceDefine.WindowID.WindowId_MathchPlayer; }, false);
-        m.room = Build<UIRoom>(w => { w.windowID = UIResourceDefine.WindowID.WindowId_EnterRoom; }, false);
-        m.shop = Build<UIShop>(w => { w.windowID = UIResourceDefine.WindowID.WindowId_Shop; }, false);
-        Build<UIManager>(u => { u.windows = new UIBaseWindow[] { m.match, m.room, m.shop }; });
-        m.item = Build<Pvpitem>(p =>
+        m.match = Scene.Build<UIMatchPlayer>(false, w => { w.windowID = UIResourceDefine.WindowID.WindowId_MathchPlayer; });
+        m.room = Scene.Build<UIRoom>(false, w => { w.windowID = UIResourceDefine.WindowID.WindowId_EnterRoom; });
+        m.shop = Scene.Build<UIShop>(false, w => { w.windowID = UIResourceDefine.WindowID.WindowId_Shop; });
+        Scene.Build<UIManager>(true, u => { u.windows = new UIBaseWindow[] { m.match, m.room, m.shop }; });
+        m.item = Scene.Build<Pvpitem>(true, p =>
         {
-            p.btnStart = Child("btnStart");
-            p.btnRandom = Child("btnRandom");
-            p.btnRoom = Child("btnRoom");
-            p.RandomSelected = Child("RandomSelected");
-            p.RoomSelected = Child("RoomSelected");
-            p.EnterCost = Child("EnterCost").AddComponent<UILabel>();
-            p.WinReward = Child("WinReward").AddComponent<UILabel>();
-            p.TitleName = Child("TitleName").AddComponent<UILabel>();
-            p.ScenePic = Child("ScenePic").AddComponent<UITexture>();
             UIEventListener.Get(p.btnStart).onClick += p.Pvpitem_Event;
             UIEventListener.Get(p.btnRandom).onClick += p.Pvpitem_Event;
             UIEventListener.Get(p.btnRoom).onClick += p.Pvpitem_Event;
@@ -88,10 +56,10 @@ public class NetworkTests
         EngineHost.SceneLoaded += name =>
         {
             loaded.Add(name);
-            Build<JalveLioGameController>();
+            Scene.Build<JalveLioGameController>();
         };
-        Tap(m.item.btnRandom);
-        Tap(m.item.btnStart);
+        Scene.Tap(m.item.btnRandom);
+        Scene.Tap(m.item.btnStart);
         World.Frames(10);
     }
 
@@ -124,19 +92,19 @@ public class NetworkTests
         JalveLioGM gm = BootToLobby();
         Menu m = BuildMenu();
 
-        Tap(m.item.btnRoom);
+        Scene.Tap(m.item.btnRoom);
         Assert.Equal(GameMode.PVP, gm.gameMode);
         Assert.Equal(PVP_GameMode.PVP_Room, gm.logicGm.pvpGameMode);
         Assert.Equal(1, PlayerPrefs.GetInt("PVP_JoinedRoomType", -1));
-        Tap(m.item.btnStart);
+        Scene.Tap(m.item.btnStart);
         Assert.True(m.room.gameObject.activeSelf);
         Assert.False(m.match.gameObject.activeSelf);
         Assert.Null(PhotonNetwork.room);
 
-        Tap(m.item.btnRandom);
+        Scene.Tap(m.item.btnRandom);
         Assert.Equal(PVP_GameMode.PVP_Random, gm.logicGm.pvpGameMode);
         Assert.Equal(0, PlayerPrefs.GetInt("PVP_JoinedRoomType", -1));
-        Tap(m.item.btnStart);
+        Scene.Tap(m.item.btnStart);
         Assert.True(m.match.gameObject.activeSelf);
         World.Frames(1);
         Assert.Equal(NetworkStauts.RandomJoinFailed, gm.networkGm.network.GetNetworkStauts());
@@ -151,8 +119,8 @@ public class NetworkTests
         Menu m = BuildMenu();
         UIShop.shopType = 3;
 
-        Tap(m.item.btnRandom);
-        Tap(m.item.btnStart);
+        Scene.Tap(m.item.btnRandom);
+        Scene.Tap(m.item.btnStart);
 
         Assert.True(m.shop.gameObject.activeSelf);
         Assert.Equal(0, UIShop.shopType);
@@ -221,11 +189,11 @@ public class NetworkTests
     static RoomItem RoomRow(JalveLioGM gm, out Menu m)
     {
         m = BuildMenu();
-        Tap(m.item.btnRoom);
-        Tap(m.item.btnStart);
+        Scene.Tap(m.item.btnRoom);
+        Scene.Tap(m.item.btnStart);
         UIRoom window = m.room;
-        UIRoomList list = Build<UIRoomList>(l => { l.uiroom = window; });
-        Build<Hitmessenge>(h => { h.messenge = Child("messenge").AddComponent<UILabel>(); });
+        UIRoomList list = Scene.Build<UIRoomList>(true, l => { l.uiroom = window; });
+        Scene.Build<Hitmessenge>();
         Hashtable listed = Assert.Single(gm.networkGm.network.roomInfo).CustomProperties;
         UIRoomList.roomInfo info = new UIRoomList.roomInfo
         {
@@ -235,17 +203,7 @@ public class NetworkTests
             isPasswordRoom = (bool)listed["ispwd"],
             roomPassword = (string)listed["pwd"],
         };
-        RoomItem row = Build<RoomItem>(r =>
-        {
-            r.RoomName = Child("RoomName").AddComponent<UILabel>();
-            r.LockPassword = Child("LockPassword");
-            r.MasterHead = Child("MasterHead").AddComponent<UISprite>();
-            r.MasterCountry = Child("MasterCountry").AddComponent<UISprite>();
-            r.MasterName = Child("MasterName").AddComponent<UILabel>();
-            r.btnEnterRoom = Child("btnEnterRoom");
-            r.input = Child("input").AddComponent<UIInput>();
-            r.input.label = Child("inputLabel").AddComponent<UILabel>();
-        });
+        RoomItem row = Scene.Build<RoomItem>(true, r => { r.input.label = new GameObject("inputLabel").AddComponent<UILabel>(); });
         row.InitRoomitem(info, list);
         return row;
     }
@@ -259,14 +217,14 @@ public class NetworkTests
         Assert.True(row.LockPassword.activeSelf);
 
         row.input.value = "0000";
-        Tap(row.btnEnterRoom);
+        Scene.Tap(row.btnEnterRoom);
         World.Frames(3);
         Assert.Equal("Password Error!", Hitmessenge.Instance.messenge.text);
         Assert.Null(PhotonNetwork.room);
         Assert.True(m.room.gameObject.activeSelf);
 
         row.input.value = "1234";
-        Tap(row.btnEnterRoom);
+        Scene.Tap(row.btnEnterRoom);
         Assert.False(m.room.gameObject.activeSelf);
         World.Frames(3);
         Assert.Equal("Alice", PhotonNetwork.room.Name);
@@ -287,7 +245,7 @@ public class NetworkTests
         RoomItem row = RoomRow(gm, out m);
         Assert.False(row.LockPassword.activeSelf);
 
-        Tap(row.btnEnterRoom);
+        Scene.Tap(row.btnEnterRoom);
         World.Frames(3);
 
         Assert.Equal("Alice", PhotonNetwork.room.Name);
