@@ -28,7 +28,6 @@ public class UIButton : MonoBehaviour
 
 public class UISlider : MonoBehaviour
 {
-    public float value;
 }
 
 public class UIInput : MonoBehaviour

@@ -31,7 +31,6 @@ namespace Photon
 public enum PhotonTargets
 {
     All,
-    Others,
     MasterClient,
     AllViaServer,
 }
