@@ -78,7 +78,7 @@ public class NetworkTests
     public void Session_AddressNotOnThisMachine_StaysDisconnected()
     {
         JalveLioGM gm = World.Boot();
-        gm.networkGm.network.serverAddress = "192.168.0.111";
+        gm.networkGm.network.serverAddress = "archery-server.invalid";
         World.Frames(40);
 
         Assert.False(gm.networkGm.isNetworkConnected);
