@@ -64,6 +64,7 @@ public class DataTests
         Assert.Equal("0", bar.gold.text);
         JalveLioPlayerProfiles saved = new KM_DataAccess().GetPlayerData<JalveLioPlayerProfiles>("playerProfile.dat")[0];
         Assert.Equal(new[] { 0, 5 }, new[] { saved.gold, saved.diamond });
+        Assert.Null(new KM_DataAccess().GetPlayerData<JalveLioPlayerProfiles>("neverSaved.dat"));
     }
 
     [Fact]

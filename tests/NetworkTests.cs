@@ -87,6 +87,21 @@ public class NetworkTests
     }
 
     [Fact]
+    public void Session_JoinAfterAFailedRandomJoin_IsAJoinNotACreatedRoom()
+    {
+        KM_NetworkCostom network = BootToLobby().networkGm.network;
+        network.joinRandomRoom();
+        World.Frames(1);
+        Assert.Equal(NetworkStauts.RandomJoinFailed, network.GetNetworkStauts());
+
+        PhotonServer.OpenRoom("Alice", new Hashtable(), new string[0], 2);
+        network.joinRoom("Alice");
+        World.Frames(1);
+        Assert.Equal("Alice", PhotonNetwork.room.Name);
+        Assert.Equal(NetworkStauts.JoinedRoom, network.GetNetworkStauts());
+    }
+
+    [Fact]
     public void PvpEntry_ButtonsSetModeAndStartOpensTheRightWindow()
     {
         JalveLioGM gm = BootToLobby();

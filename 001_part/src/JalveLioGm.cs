@@ -165,13 +165,12 @@ public class JalveLioGM : MonoBehaviour
                 // If no manager exists, AddComponent runs the new component's Awake at once, which
                 // builds data, network, logic and the SDK.
                 _instance = FindObjectOfType(typeof(JalveLioGM)) as JalveLioGM;
-                DontDestroyOnLoad(_instance);
                 if (_instance == null)
                 {
                     GameObject obj = new GameObject("JalveLioGM");
                     _instance = obj.AddComponent<JalveLioGM>();
-                    DontDestroyOnLoad(obj);
                 }
+                DontDestroyOnLoad(_instance);
             }
             return _instance;
         }

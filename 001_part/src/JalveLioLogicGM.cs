@@ -39,7 +39,7 @@ public class JalveLioLogicGM : MonoBehaviour
         }
 
         curTurns = networkGm.curTurnDataPkg.curTurn;
-        isMyTurn = playerID == curTurns ? true : false;
+        isMyTurn = playerID == (curTurns + 1) % 2 + 1 ? true : false;
         isMyTurnOver = false;
     }
 
@@ -231,7 +231,7 @@ public class JalveLioLogicGM : MonoBehaviour
         {
             case JalveLioGM.GameStatus.PVP_JoinedMaster:
                 networkGm.network.joinRandomRoom();
-                JalveLioGM.Instance.gameStatus = JalveLioGM.GameStatus.PVP_JoinedRoom;
+                JalveLioGM.Instance.gameStatus = JalveLioGM.GameStatus.PVP_Suspend;
                 break;
 
             case JalveLioGM.GameStatus.PVP_JoinedRoom:

@@ -158,6 +158,7 @@ public class KM_Network : Photon.PunBehaviour
 		if(KM_NetDefine.__Debug__){
 			Debug.Log ("joinRoom : "+roomName);
 		}
+		isJoinRandomSuccess = true;
 		bool flag = PhotonNetwork.JoinRoom(roomName);
 		return flag;
 	}
@@ -167,6 +168,7 @@ public class KM_Network : Photon.PunBehaviour
 		if(KM_NetDefine.__Debug__){
 			Debug.Log ("joinRandomRoom(): ");
 		}
+		isJoinRandomSuccess = true;
 		bool flag = PhotonNetwork.JoinRandomRoom();
 		return flag;
 	}

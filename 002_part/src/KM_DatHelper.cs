@@ -34,8 +34,14 @@ public class KM_DatHelper
         List<T> newList = new List<T>();
         BinaryFormatter bf = new BinaryFormatter();
         FileStream file = new FileStream(datPath, FileMode.Open);
-        newList = bf.Deserialize(file) as List<T>;
-        file.Close();
+        try
+        {
+            newList = bf.Deserialize(file) as List<T>;
+        }
+        finally
+        {
+            file.Close();
+        }
     	return newList;
     }
     

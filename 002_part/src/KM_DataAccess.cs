@@ -35,7 +35,7 @@ public class KM_DataAccess
         // plus /playerPoints.dat.
         string hangPath = persistentDataPath + "/" + fileName;
 
-        if (hangPath == null)
+        if (!File.Exists(hangPath))
         {
             KM_Debug.Log("File don't exist: " + hangPath);
             KM_Debug.Log("your must strorage the file first");

@@ -282,7 +282,7 @@ public class KM_MyShootingAchievements {
 			unLockAchievementType = "moreThanPlayerXP",
 			unLockAchievementLevel = 20000, 
 			achieveNote = "HaollOfFamer",
-			rewardType = "gold", rewardNums = 10000
+			rewardType = "gold", rewardNums = 100000
 		});
 
 	}

@@ -38,6 +38,8 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object target)
         {
+            if (target == null)
+                throw new ArgumentNullException("target", "The object to keep on load is null.");
             GameObject go = target is Component ? ((Component)target).gameObject : target as GameObject;
             if (go != null)
                 go.transform.Root().gameObject.keptOnLoad = true;
