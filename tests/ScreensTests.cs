@@ -152,6 +152,7 @@ public class ScreensTests
             s.over.failedConditon.Select(l => l.text));
         Assert.Equal(0, gm.dataGm.Gold);
         Assert.Equal(xp + level.losexp, gm.dataGm.Experience);
+        Assert.Equal(xp + level.losexp, new KM_DataAccess().GetPlayerData<JalveLioPlayerProfiles>("playerProfile.dat")[0].xp);
         Assert.Equal(new[] { 1, 1, 1 }, Tasks(gm, 0, 1, 2));
         Assert.Equal(200f, s.over.btnRestart.transform.localPosition.x);
     }

@@ -215,10 +215,10 @@ public class JalveLioDataGM
 		get {
 						return PlayerState.PlayerProfiles [0].xp;
 				}
-		// Does not save by itself. CheckLevelChange saves only when the level rises.
 		set {
 						PlayerState.PlayerProfiles [0].xp = value;
 						CheckLevelChange ();
+						SavePlayerData ();
 				}
 	}
 
