@@ -390,13 +390,13 @@ public class JalveLioDataGM
 		int xp = Experience;
 		int level = PlayerState.PlayerProfiles [0].level;
 		int xpneed = 0;
-		float currnet = 0f;
+		float current = 0f;
 		for (int i=0; i<level; i++) {
 			xpneed += (int)( 40 * Mathf.Pow ((i + 1), 2) * 0.5 );
 		}
-		currnet = (xp - xpneed);
-		currnet /= (float)( 40 * Mathf.Pow ((level + 1), 2) * 0.5 );
-		return currnet;
+		current = (xp - xpneed);
+		current /= (float)( 40 * Mathf.Pow ((level + 1), 2) * 0.5 );
+		return current;
 	}
 
     /// <summary>
@@ -452,19 +452,19 @@ public class JalveLioDataGM
     /// </summary>
     public List<JalveLioPlayerPoints>[] GetLevelStates()
     {
-        int temp = GetAllLevelStates().Count / JalveLioDefine.Num_smallLevel;
-        List<JalveLioPlayerPoints>[] tempList = new List<JalveLioPlayerPoints>[temp];
-        for (int i = 0; i < temp; i++)
+        int groupCount = GetAllLevelStates().Count / JalveLioDefine.Num_smallLevel;
+        List<JalveLioPlayerPoints>[] groups = new List<JalveLioPlayerPoints>[groupCount];
+        for (int i = 0; i < groupCount; i++)
         {
-            tempList[i] = new List<JalveLioPlayerPoints>();
+            groups[i] = new List<JalveLioPlayerPoints>();
         }
         for (int i = 0; i < GetAllLevelStates().Count; i++)
         {
             int key = i / JalveLioDefine.Num_smallLevel;
-            tempList[key].Add(GetAllLevelStates()[i]);
+            groups[key].Add(GetAllLevelStates()[i]);
         }
 
-        return tempList;
+        return groups;
     }
 
     public List<JalveLioGoods> GetBowGoods()
@@ -473,7 +473,7 @@ public class JalveLioDataGM
 
         foreach (JalveLioGoods item in GoodsInfo.Goods)
         {
-            if (item.equipment.Equals("bows")&&item.isActive==true)
+            if (item.equipment.Equals("bows")&&item.isActive)
                 temp.Add(item);
         }
         return temp;
@@ -646,15 +646,13 @@ public class JalveLioDataGM
     /// </summary>
     public float GetSightPrecent()
     {
-        float tempFloat = 0;
-        List<JalveLioGoods> temp1 = GetSightGoods();
-        List<JalveLioPlayerGoods> temp2 = GetSightGoodState();
+        List<JalveLioGoods> sights = GetSightGoods();
+        List<JalveLioPlayerGoods> sightStates = GetSightGoodState();
 
-        float minimum = GetGoodsSight(temp1[0])[0];
-        float maximum = GetGoodsSight(temp1[temp1.Count-1])[5];
-        float current = GetGoodsSight(temp1[CurrentSightIndex])[temp2[CurrentSightIndex].goodLevel];
-        tempFloat = (current - minimum) / (maximum - minimum);
-        return tempFloat;
+        float minimum = GetGoodsSight(sights[0])[0];
+        float maximum = GetGoodsSight(sights[sights.Count-1])[5];
+        float current = GetGoodsSight(sights[CurrentSightIndex])[sightStates[CurrentSightIndex].goodLevel];
+        return (current - minimum) / (maximum - minimum);
     }
 
     public List<JalveLioPlayerGoods> GetBowGoodState()
@@ -665,7 +663,7 @@ public class JalveLioDataGM
 
             // Goods ids are 1-based positions in GoodsInfo.Goods. The filter matches GetBowGoods,
             // so the same index refers to the same item in both lists.
-            if (item.equipment.Equals("bows") && GoodsInfo.Goods[item.id - 1].isActive == true)
+            if (item.equipment.Equals("bows") && GoodsInfo.Goods[item.id - 1].isActive)
                 temp.Add(item);
         }
         return temp;
@@ -814,59 +812,59 @@ public class JalveLioDataGM
 	/// </summary>
 	public void GetConditions ()
 	{
-        List<JalveLioPoints> temp = GetLevelPoints();
-        int biglevelCount = temp.Count / JalveLioDefine.Num_smallLevel;
+        List<JalveLioPoints> levelPoints = GetLevelPoints();
+        int biglevelCount = levelPoints.Count / JalveLioDefine.Num_smallLevel;
         
         biglevelUnlockStar=new int[biglevelCount];
         biglevelUnlockDiamod = new int[biglevelCount];
         biglevelUnlockState = new bool[biglevelCount];
         for (int i = 0; i < biglevelCount; i++)
         {
-            biglevelUnlockStar[i] = temp[i * JalveLioDefine.Num_smallLevel].bigPointUnlockStar;
-            biglevelUnlockDiamod[i] = temp[i * JalveLioDefine.Num_smallLevel].bigPointUnlockDiamond;
+            biglevelUnlockStar[i] = levelPoints[i * JalveLioDefine.Num_smallLevel].bigPointUnlockStar;
+            biglevelUnlockDiamod[i] = levelPoints[i * JalveLioDefine.Num_smallLevel].bigPointUnlockDiamond;
             biglevelUnlockState[i] = GetAllLevelStates()[i * JalveLioDefine.Num_smallLevel].isPointUnlock;
         }
         LevelData = new List<DataLevel>();
-        for (int i = 0; i < temp.Count; i++)
+        for (int i = 0; i < levelPoints.Count; i++)
         {
             DataLevel tempData = new DataLevel();
-            tempData.winxp = temp[i].winnerXP;
-            tempData.losexp = temp[i].loserXP;
+            tempData.winxp = levelPoints[i].winnerXP;
+            tempData.losexp = levelPoints[i].loserXP;
 
-            tempData.mapType = temp[i].scence;
-            tempData.scoreTarget = temp[i].star1UnlockLevel;
-            tempData.scoreTargetMiddle = temp[i].star2UnlockLevel;
-            tempData.scoreTargetMax = temp[i].star3UnlockLevel;
-            tempData.airspeed = temp[i].windLevel;
+            tempData.mapType = levelPoints[i].scence;
+            tempData.scoreTarget = levelPoints[i].star1UnlockLevel;
+            tempData.scoreTargetMiddle = levelPoints[i].star2UnlockLevel;
+            tempData.scoreTargetMax = levelPoints[i].star3UnlockLevel;
+            tempData.airspeed = levelPoints[i].windLevel;
             // Copied when the list is built, so later changes to targetPosX/Y do not reach
             // LevelData.
             tempData.targetPosX = targetPosX;
             tempData.targetPosY = targetPosY;
             //这里是单位米
-            tempData.targetDistance = temp[i].targetDistance;
-            tempData.targetmoveSpeed = temp[i].targetSpeed;
-            tempData.targetType = temp[i].smallGameMode;
-            tempData.coinReward1 = temp[i].star1Gold;
-            tempData.coinReward2 = temp[i].star2Gold;
-            tempData.coinReward3 = temp[i].star3Gold;
+            tempData.targetDistance = levelPoints[i].targetDistance;
+            tempData.targetmoveSpeed = levelPoints[i].targetSpeed;
+            tempData.targetType = levelPoints[i].smallGameMode;
+            tempData.coinReward1 = levelPoints[i].star1Gold;
+            tempData.coinReward2 = levelPoints[i].star2Gold;
+            tempData.coinReward3 = levelPoints[i].star3Gold;
             // Every challenge level gets five arrows.
             tempData.arrowCount = 5;
             LevelData.Add(tempData);
         }
 
-        List<JalveLioPoints> temp1 = GetPvPPoints();
+        List<JalveLioPoints> pvpPoints = GetPvPPoints();
         PvpData = new List<DataLevel>();
-        for (int i = 0; i < temp1.Count; i++)
+        for (int i = 0; i < pvpPoints.Count; i++)
         {
             DataLevel tempData = new DataLevel();
-            tempData.mapType = temp1[i].scence;
-            tempData.airspeed = temp1[i].windLevel;
-            tempData.coinReward = temp1[i].goldTotal;
-            tempData.targetDistance = temp1[i].targetDistance;
-            tempData.targetmoveSpeed = temp1[i].targetSpeed;
-            tempData.targetType = temp1[i].smallGameMode;
-					tempData.winxp=temp1[i].winnerXP;
-					tempData.losexp=temp1[i].loserXP;
+            tempData.mapType = pvpPoints[i].scence;
+            tempData.airspeed = pvpPoints[i].windLevel;
+            tempData.coinReward = pvpPoints[i].goldTotal;
+            tempData.targetDistance = pvpPoints[i].targetDistance;
+            tempData.targetmoveSpeed = pvpPoints[i].targetSpeed;
+            tempData.targetType = pvpPoints[i].smallGameMode;
+					tempData.winxp=pvpPoints[i].winnerXP;
+					tempData.losexp=pvpPoints[i].loserXP;
             PvpData.Add(tempData);
         }
 

@@ -180,18 +180,18 @@ public class JalveLioGM : MonoBehaviour
 
     void ConfigInit()
     {
-        List<MissionSet> temp = dataGm.GetAchievement();
-        List<MissionSet> temp1 = dataGm.GetTask();
-        AchievementMission = new MissionSet[temp.Count];
-        TaskMission = new MissionSet[temp1.Count];
+        List<MissionSet> achievements = dataGm.GetAchievement();
+        List<MissionSet> tasks = dataGm.GetTask();
+        AchievementMission = new MissionSet[achievements.Count];
+        TaskMission = new MissionSet[tasks.Count];
 
-        for (int i = 0; i < temp.Count; i++)
+        for (int i = 0; i < achievements.Count; i++)
         {
-            AchievementMission[i] = temp[i];
+            AchievementMission[i] = achievements[i];
         }
-        for (int i = 0; i < temp1.Count; i++)
+        for (int i = 0; i < tasks.Count; i++)
         {
-            TaskMission[i] = temp1[i];
+            TaskMission[i] = tasks[i];
         }
 
 

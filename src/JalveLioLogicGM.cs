@@ -39,7 +39,7 @@ public class JalveLioLogicGM : MonoBehaviour
         }
 
         curTurns = networkGm.curTurnDataPkg.curTurn;
-        isMyTurn = playerID == (curTurns + 1) % 2 + 1 ? true : false;
+        isMyTurn = playerID == (curTurns + 1) % 2 + 1;
         isMyTurnOver = false;
     }
 
@@ -298,7 +298,7 @@ public class JalveLioLogicGM : MonoBehaviour
 
     void Update()
     {
-        bool monitorPhotonStatus = (JalveLioGM.Instance.gameMode == GameMode.PVP || JalveLioGM.Instance.gameMode == GameMode.PVP_AI) ? true : false;
+        bool monitorPhotonStatus = JalveLioGM.Instance.gameMode == GameMode.PVP || JalveLioGM.Instance.gameMode == GameMode.PVP_AI;
 
         if (monitorPhotonStatus)
         {

@@ -24,14 +24,12 @@ public class KM_DatHelper
 
     List<T> Byte2List<T>(byte[] binary)
     {
-        List<T> newList = new List<T>();
-        newList = (List<T>)helper.DeserializeWithBinary(binary);
-        return newList;
+        return (List<T>)helper.DeserializeWithBinary(binary);
     }
 
     public List<T> Binary2List<T>(string datPath)
     {
-        List<T> newList = new List<T>();
+        List<T> newList;
         BinaryFormatter bf = new BinaryFormatter();
         FileStream file = new FileStream(datPath, FileMode.Open);
         try

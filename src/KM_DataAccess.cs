@@ -33,19 +33,16 @@ public class KM_DataAccess
     {
         // fileName is joined straight onto the folder, so playerPoints.dat becomes the folder path
         // plus /playerPoints.dat.
-        string hangPath = persistentDataPath + "/" + fileName;
+        string filePath = persistentDataPath + "/" + fileName;
 
-        if (!File.Exists(hangPath))
+        if (!File.Exists(filePath))
         {
-            KM_Debug.Log("File don't exist: " + hangPath);
+            KM_Debug.Log("File don't exist: " + filePath);
             KM_Debug.Log("your must strorage the file first");
             return null;
         }
 
-        List<T> gorwthsList = new List<T>();
-
-        gorwthsList = helper.Binary2List<T>(hangPath);
-        return gorwthsList;
+        return helper.Binary2List<T>(filePath);
     }
 
     /**********************
@@ -55,11 +52,11 @@ public class KM_DataAccess
     {
         // Built the same way as when loading, so a list saved under a name reads back under that
         // same name.
-        string hangPath = persistentDataPath + "/" + fileName;
-        helper.List2Binary<T>(hangPath, list);
+        string filePath = persistentDataPath + "/" + fileName;
+        helper.List2Binary<T>(filePath, list);
         if (JalveLioDefine.Debug)
         {
-            KM_Debug.Log("File saved : @" + hangPath);
+            KM_Debug.Log("File saved : @" + filePath);
         }
 
     }

@@ -53,9 +53,7 @@ public class KM_Network : Photon.PunBehaviour
 	}
 	//Whether connected to the network
 	public bool IsConnectedServer(){
-		bool isConnected = !PhotonNetwork.offlineMode && PhotonNetwork.connectedAndReady;
-		return isConnected;
-
+		return !PhotonNetwork.offlineMode && PhotonNetwork.connectedAndReady;
 	}
 	//Determine whether the state changes
 	public bool IsNetworkStatusChanged(){
@@ -159,8 +157,7 @@ public class KM_Network : Photon.PunBehaviour
 			Debug.Log ("joinRoom : "+roomName);
 		}
 		isJoinRandomSuccess = true;
-		bool flag = PhotonNetwork.JoinRoom(roomName);
-		return flag;
+		return PhotonNetwork.JoinRoom(roomName);
 	}
 
 	//Random join the room list
@@ -169,8 +166,7 @@ public class KM_Network : Photon.PunBehaviour
 			Debug.Log ("joinRandomRoom(): ");
 		}
 		isJoinRandomSuccess = true;
-		bool flag = PhotonNetwork.JoinRandomRoom();
-		return flag;
+		return PhotonNetwork.JoinRandomRoom();
 	}
 	//Set room properties
 	public void  setRoomProperties(ExitGames.Client.Photon.Hashtable roomProps){
@@ -194,7 +190,7 @@ public class KM_Network : Photon.PunBehaviour
 
 
 	#region Private function
-	PhotonTargets paserNetworkTarget(NetworkTarget target){
+	PhotonTargets parseNetworkTarget(NetworkTarget target){
 
 		PhotonTargets  photonTarget = PhotonTargets.All;
 		switch (target) {
@@ -216,7 +212,7 @@ public class KM_Network : Photon.PunBehaviour
 	 *  @SyncParameters ,Synchronization function parameter list
 	 */
 	public void syncExecute(string functionName, NetworkTarget target , params  byte[] syncParameters){
-		PhotonTargets  photonTarget = paserNetworkTarget (target);
+		PhotonTargets  photonTarget = parseNetworkTarget (target);
 
 		if(syncParameters.Length==1){
 			byte  pra = syncParameters [0];
@@ -228,7 +224,7 @@ public class KM_Network : Photon.PunBehaviour
 
 
 	public void syncExecute(string functionName, NetworkTarget target , params  int[] syncParameters){
-		PhotonTargets  photonTarget = paserNetworkTarget (target);
+		PhotonTargets  photonTarget = parseNetworkTarget (target);
 
 		if(syncParameters.Length==1){
 			int  pra = syncParameters [0];
@@ -239,7 +235,7 @@ public class KM_Network : Photon.PunBehaviour
 	}
 
 	public void syncExecute(string functionName, NetworkTarget target , params  float[] syncParameters){
-		PhotonTargets  photonTarget = paserNetworkTarget (target);
+		PhotonTargets  photonTarget = parseNetworkTarget (target);
 
 		if(syncParameters.Length==1){
 			float  pra = syncParameters [0];

@@ -73,24 +73,23 @@ public class MissionItem : MonoBehaviour
         {
             missionSet = JalveLioGM.Instance.TaskMission[id];
         }
-        JalveLioGM.MissionType type2 = missionSet.type;
-        int num = 0;
+        int progress = 0;
         if (type == UIMission.ContentType.Task)
         {
-            num = JalveLioGM.Instance.dataGm.GetTaskProgress(id);
+            progress = JalveLioGM.Instance.dataGm.GetTaskProgress(id);
             this.rewardGetted = JalveLioGM.Instance.dataGm.TaskGetted(id);
         }
         else
         {
-            num = JalveLioGM.Instance.dataGm.AchievementsState.PlayerAchievements[id].curProgress;
+            progress = JalveLioGM.Instance.dataGm.AchievementsState.PlayerAchievements[id].curProgress;
             this.rewardGetted = JalveLioGM.Instance.dataGm.AchievementsState.PlayerAchievements[id].isRewardGot;
         }
 
         JalveLioGM.PriceType rewardType = missionSet.rewardType;
         int reward = missionSet.reward;
         this.desText.text = missionSet.describe.Replace("{num}", missionSet.completeNum.ToString());
-        this.progressText.text = (num <= missionSet.completeNum ? num : missionSet.completeNum) + "/" + missionSet.completeNum;
-        this.completed = num >= missionSet.completeNum;
+        this.progressText.text = (progress <= missionSet.completeNum ? progress : missionSet.completeNum) + "/" + missionSet.completeNum;
+        this.completed = progress >= missionSet.completeNum;
         if (this.rewardGetted)
         {
             this.gold.gameObject.SetActive(false);

@@ -26,7 +26,7 @@ public class RoomItem : MonoBehaviour {
         MasterHead.spriteName = "head_"+_roominfo.roomMasterHead;
         MasterCountry.spriteName = _roominfo.roomMasterCountry+"_small";
         MasterName.text = _roominfo.roomMasterName;
-        UIEventListener.Get(btnEnterRoom).onClick += new UIEventListener.VoidDelegate(EnterRoom_Click);
+        UIEventListener.Get(btnEnterRoom).onClick += EnterRoom_Click;
     }
 
     public void EnterRoom_Click(GameObject btn)

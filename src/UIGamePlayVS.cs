@@ -89,7 +89,7 @@ public class UIGamePlayVS : MonoBehaviour
         UIEventListener.Get(btn_switch).onClick += Button_Click;
 
         // ismyturn comes from IsMaster at wake time and is not reassigned in Show.
-        ismyturn = IsMaster ? true : false;
+        ismyturn = IsMaster;
     }
 
     /// <summary>

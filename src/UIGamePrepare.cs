@@ -28,9 +28,9 @@ public class UIGamePrepare : MonoBehaviour {
 		DataLevel dataLevel = JalveLioGM.Instance.dataGm.LevelData[GameVar.LevelIndex];
 
         // Stage numbers repeat every 12 levels, e.g. LevelIndex 0 gives 1 and 13 gives 2.
-        int num = GameVar.LevelIndex % 12 + 1;
+        int stage = GameVar.LevelIndex % 12 + 1;
 
-        title.text = Localization.Get("STAGE") + " " + num;
+        title.text = Localization.Get("STAGE") + " " + stage;
 
 		starOneCondition.text = dataLevel.scoreTarget.ToString();
 		starTwoConditon.text = dataLevel.scoreTargetMiddle.ToString();
