@@ -17,7 +17,7 @@ public class JalveLioAiPlayer
         ai.id = Random.Range(1000000, 9990000);
         ai.name = "Guest" + (ai.id / 1000);
         ai.country = countries[Random.Range(0, countries.Length)];
-        ai.image = Random.Range(1, 20);
+        ai.image = Random.Range(1, JalveLioDefine.Num_Image);
         ai.level = bigLevel;
         ai.rank = -1;
         ai.title = "fresher";

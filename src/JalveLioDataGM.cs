@@ -113,7 +113,7 @@ public class JalveLioDataGM
 		// For example, id 4567891 gives the name "Guest4567".
 		p.name = "Guest"+(p.id / 1000);
 		// Gives an image number from 1 to 19.
-		p.image = Random.Range (1, 20);
+		p.image = Random.Range (1, JalveLioDefine.Num_Image);
 	}
 	/// <summary>
 	/// CountryName and LanguageName pair up by position. Reordering one array without the other

@@ -202,7 +202,7 @@ public class JalveLioLogicGM : MonoBehaviour
                 break;
             case JalveLioGM.GameStatus.PVP_LoadingOver:
                 networkGm.PVP_EnterGame(JalveLioGM.Instance.gameMode);
-                if (networkGm.network.GetPlayersNum() < 2)
+                if (networkGm.network.GetPlayersNum() < JalveLioDefine.PVP_maxPlayers)
                 {
                     JalveLioGM.Instance.gameStatus = JalveLioGM.GameStatus.PVP_GamimgWithAi;
                 }
@@ -259,7 +259,7 @@ public class JalveLioLogicGM : MonoBehaviour
     IEnumerator AddAiPlayer()
     {
         yield return new WaitForSeconds(UnityEngine.Random.Range(7,25));
-        if (networkGm.network.GetPlayersNum() < 2)
+        if (networkGm.network.GetPlayersNum() < JalveLioDefine.PVP_maxPlayers)
         {
             int bigLevel = 1;
             aiPlayer = new JalveLioAiPlayer();

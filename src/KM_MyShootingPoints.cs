@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-public partial class KM_MyShootingPoints
+public class KM_MyShootingPoints
 {
     /// <summary>
     /// Starts as an empty list, so it can be iterated or added to before any data is loaded.
@@ -19,7 +19,7 @@ public partial class KM_MyShootingPoints
 
         // Each arena lies farther and windier than the one before and pays more; entering costs
         // half of goldTotal.
-        for (int a = 0; a < 10; a++)
+        for (int a = 0; a < JalveLioDefine.Num_BigLevel; a++)
         {
             Points.Add(new JalveLioPoints { id = a + 1, bigGameMode = "classicMulty", scence = places[a],
                 smallGameMode = 0, targetDistance = 20 + 5 * a, targetSpeed = 0, windLevel = a,
@@ -29,10 +29,10 @@ public partial class KM_MyShootingPoints
         // Five arrows of at most 10 rings each make 50, so the three star scores stay below it.
         // The last six small levels of a place move the target. A place opens with 24 stars per
         // place before it (or 10 diamonds per place); the first one is open from the start.
-        for (int k = 0; k < 120; k++)
+        for (int k = 0; k < JalveLioDefine.Num_BigLevel * JalveLioDefine.Num_smallLevel; k++)
         {
-            int b = k / 12;
-            int s = k % 12;
+            int b = k / JalveLioDefine.Num_smallLevel;
+            int s = k % JalveLioDefine.Num_smallLevel;
             Points.Add(new JalveLioPoints { id = 11 + k, bigGameMode = "chanllengeSingle", scence = places[b],
                 bigPointUnlockStar = 24 * b, bigPointUnlockDiamond = 10 * b,
                 smallGameMode = s < 6 ? 0 : 1, targetDistance = 10 + 2 * b + s, targetSpeed = s < 6 ? 0 : 1 + 0.2f * b,

@@ -16,7 +16,7 @@ public class KM_Network : Photon.PunBehaviour
 	public event System.Action connectionFailedEvent;
 	public NetworkStauts networkStatus;
 	NetworkStauts preNetworkStatus;
-	public	int maxPlayers = 2;
+	public	int maxPlayers = JalveLioDefine.PVP_maxPlayers;
 
 	// The exact server address where you host Photon Server application
 	public string serverAddress = "192.168.0.111";

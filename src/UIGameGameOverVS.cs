@@ -117,7 +117,7 @@ public class UIGameGameOverVS : MonoBehaviour
 
 		string OpponentName = string.Empty;
 
-		for (int i= 0; i < 2; i++)
+		for (int i= 0; i < JalveLioDefine.PVP_maxPlayers; i++)
 		{
 			if (i != inetworkid && i < networkGm.playersInfo.Count) {
 				
@@ -183,13 +183,13 @@ public class UIGameGameOverVS : MonoBehaviour
 		JalveLioGM.Instance.dataGm.Experience += exp;
 
 		//每日限时对战成就
-		JalveLioGM.Instance.dataGm.AddAchievement (GameVar.PvpIndex + 9, 1);
+		JalveLioGM.Instance.dataGm.AddAchievement (GameVar.PvpIndex + (int)JalveLioGM.MissionType.PVP1, 1);
 
 		//对战胜利
 		if (IsWin) {
 			// A win advances each of the ten achievement ids 19 to 28 by one.
 			for (int i = 0; i < 10; i++) {
-				JalveLioGM.Instance.dataGm.AddAchievement (19 + i, 1);
+				JalveLioGM.Instance.dataGm.AddAchievement ((int)JalveLioGM.MissionType.PVPWinTime + i, 1);
 			}
 		}
 

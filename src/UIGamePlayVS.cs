@@ -130,7 +130,7 @@ public class UIGamePlayVS : MonoBehaviour
         JalveLioNetworkGM networkGm = JalveLioGM.Instance.networkGm;
         int inetworkid = networkGm.network.getNetworkID() - 1;
 
-        for (int i = 0; i < 2; i++)
+        for (int i = 0; i < JalveLioDefine.PVP_maxPlayers; i++)
         {
             if (i != inetworkid && i < networkGm.playersInfo.Count)
             {
@@ -276,7 +276,7 @@ public class UIGamePlayVS : MonoBehaviour
 
             JalveLioGM.Instance.dataGm.RecordMatchResult (1, false);
             JalveLioGM.Instance.dataGm.Add (1, money);
-			JalveLioGM.Instance.dataGm.AddAchievement (GameVar.PvpIndex + 9, 1);
+			JalveLioGM.Instance.dataGm.AddAchievement (GameVar.PvpIndex + (int)JalveLioGM.MissionType.PVP1, 1);
 
             // The room is left and the mode cleared before the Loading scene starts, with MainMenu
             // queued as its next scene.

@@ -28,7 +28,7 @@ public class UIGamePrepare : MonoBehaviour {
 		DataLevel dataLevel = JalveLioGM.Instance.dataGm.LevelData[GameVar.LevelIndex];
 
         // Stage numbers repeat every 12 levels, e.g. LevelIndex 0 gives 1 and 13 gives 2.
-        int stage = GameVar.LevelIndex % 12 + 1;
+        int stage = GameVar.LevelIndex % JalveLioDefine.Num_smallLevel + 1;
 
         title.text = Localization.Get("STAGE") + " " + stage;
 
